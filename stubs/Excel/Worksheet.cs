@@ -14,10 +14,9 @@ namespace Microsoft.Office.Interop.Excel
         internal Worksheet(List<object[]> filas)
         {
             // Como en Excel, el rango usado acaba en la última fila y columna con algún valor.
-            bool vacia(object v) => v == null || v is DBNull || (v is string s && s.Trim() == "");
-            while (filas.Count > 0 && filas[filas.Count - 1].All(vacia))
+            while (filas.Count > 0 && filas[filas.Count - 1].All(Vacia))
                 filas.RemoveAt(filas.Count - 1);
-            int ncol = filas.Select(f => Array.FindLastIndex(f, v => !vacia(v)) + 1).DefaultIfEmpty(0).Max();
+            int ncol = filas.Select(f => Array.FindLastIndex(f, v => !Vacia(v)) + 1).DefaultIfEmpty(0).Max();
             this.filas = filas;
             UsedRange = new Range { Rows = new Range { Count = filas.Count }, Columns = new Range { Count = ncol } };
             Cells = new Range { hoja = this };
@@ -35,8 +34,10 @@ namespace Microsoft.Office.Interop.Excel
             object v = fila <= filas.Count && columna <= filas[fila - 1].Length ? filas[fila - 1][columna - 1] : null;
             if (v is string s && double.TryParse(s, NumberStyles.Float, CultureInfo.InvariantCulture, out double d))
                 return d;
-            return v is DBNull || (v is string t && t == "") ? null : v;
+            return Vacia(v) ? null : v;
         }
+
+        private static bool Vacia(object v) => v == null || v is DBNull || (v is string s && s == "");
     }
 
     public class Range
