@@ -118,7 +118,7 @@ namespace EvacTunnel_2._0 {
                 qva = (qva2 - qva1) * r1.NextDouble() + qva1;
 
                 //1.2 Número de personas
-                mpa1 = (int)Math.Round(qvl * nval + qvp * nvap + qva * nvaa);
+                mpa1 = selecveh ? (int)Math.Round(qvl * nval + qvp * nvap + qva * nvaa) : nva;
 
                 //1.3 Solo primera, o todas
                 personas = new PersTun[mpa1];

@@ -52,13 +52,12 @@ namespace EvacTunnel_2._0.Pruebas
         }
 
         [Fact]
-        public void SinSeleccionDeVehiculosUsaLosNumerosDados()
+        public void SinSeleccionDeVehiculosUsaElNumeroDePersonas()
         {
             EvacT2.selecveh = false;
-            EvacT2.nval = 10; EvacT2.nvap = 2; EvacT2.nvaa = 1;
-            EvacT2.qvl1 = EvacT2.qvl2 = 2; EvacT2.qvp1 = EvacT2.qvp2 = 1; EvacT2.qva1 = EvacT2.qva2 = 30;
+            EvacT2.nva = 7; EvacT2.nval = 10; EvacT2.nvap = 2; EvacT2.nvaa = 1;
 
-            Assert.All(new EvacT2().mpa, n => Assert.Equal(52, n));
+            Assert.All(new EvacT2().mpa, n => Assert.Equal(7, n));
         }
 
         [Fact]
@@ -119,6 +118,15 @@ namespace EvacTunnel_2._0.Pruebas
                 foreach (string fila in new[] { "Personas", "Personas salvadas", "Personas alcanzadas por el humo", @"Tiempo de evacuación \(s\)" })
                     Assert.Matches(fila + @"\s+[\d.,]+\s+[\d.,]+", resultados);
                 Assert.Equal(5, EvacT2.nit);
+
+                // Selección de personas: el número de personas es el dado.
+                foreach (DataGridViewRow fila in datos.Rows)
+                {
+                    if ((string)fila.Cells[0].Value == "selecveh") fila.Cells[2].Value = "False";
+                    if ((string)fila.Cells[0].Value == "nva") fila.Cells[2].Value = "7";
+                }
+                form.Controls.OfType<Button>().Single(b => b.Text == "Simular").PerformClick();
+                Assert.Matches(@"Personas\s+7[.,]00\s+0[.,]00", form.Controls.Find("textBox1", true)[0].Text);
             }
         }
     }
