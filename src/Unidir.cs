@@ -1,5 +1,4 @@
 using System;
-using Microsoft.Office.Interop;
 using Excel = Microsoft.Office.Interop.Excel;
 
 namespace EvacTunnel_2._0
