@@ -104,6 +104,8 @@ namespace EvacTunnel_2._0.Pruebas
             {
                 form.Show();
                 DataGridView datos = (DataGridView)form.Controls.Find("dataGridView1", true)[0];
+                Button simular = form.Controls.OfType<Button>().Single(b => b.Text == "Simular");
+                Control textBox1 = form.Controls.Find("textBox1", true)[0];
                 foreach (DataGridViewRow fila in datos.Rows)
                 {
                     string dato = (string)fila.Cells[0].Value;
@@ -111,9 +113,9 @@ namespace EvacTunnel_2._0.Pruebas
                     if (dato == "nc") fila.Cells[2].Value = "2";
                     if (dato == "da") fila.Cells[2].Value = "1000";
                 }
-                form.Controls.OfType<Button>().Single(b => b.Text == "Simular").PerformClick();
+                simular.PerformClick();
 
-                string resultados = form.Controls.Find("textBox1", true)[0].Text;
+                string resultados = textBox1.Text;
                 Assert.Contains("266 (ligeros 213, pesados 48, pesados de acompañantes 5)", resultados);
                 foreach (string fila in new[] { "Personas", "Personas salvadas", "Personas alcanzadas por el humo", @"Tiempo de evacuación \(s\)" })
                     Assert.Matches(fila + @"\s+[\d.,]+\s+[\d.,]+", resultados);
@@ -122,11 +124,12 @@ namespace EvacTunnel_2._0.Pruebas
                 // Selección de personas: el número de personas es el dado.
                 foreach (DataGridViewRow fila in datos.Rows)
                 {
-                    if ((string)fila.Cells[0].Value == "selecveh") fila.Cells[2].Value = "False";
-                    if ((string)fila.Cells[0].Value == "nva") fila.Cells[2].Value = "7";
+                    string dato = (string)fila.Cells[0].Value;
+                    if (dato == "selecveh") fila.Cells[2].Value = "False";
+                    if (dato == "nva") fila.Cells[2].Value = "7";
                 }
-                form.Controls.OfType<Button>().Single(b => b.Text == "Simular").PerformClick();
-                Assert.Matches(@"Personas\s+7[.,]00\s+0[.,]00", form.Controls.Find("textBox1", true)[0].Text);
+                simular.PerformClick();
+                Assert.Matches(@"Personas\s+7[.,]00\s+0[.,]00", textBox1.Text);
             }
         }
     }
